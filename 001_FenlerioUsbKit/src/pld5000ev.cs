@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+class IndexTable
+{
+    internal static Dictionary<string, int> Entries;
+}
+
+namespace Fenlerio.UsbKit
+{
+    /// <summary>
+    /// Declaration order sets the values (200 µA = 0, 2 mA = 1).
+    /// </summary>
+    public enum PLD5000EVPDRange
+    {
+        PDRange200uA,
+        PDRange2mA
+    }
+}
