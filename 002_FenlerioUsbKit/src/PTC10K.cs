@@ -6,12 +6,18 @@ using System.Drawing;
 using System.Xml;
 using System.Reflection;
 using System.Resources;
-using Fenlerio.Components;
 using System.Xml.Schema;
 using System.Globalization;
 
 namespace Fenlerio.UsbKit
 {
+    public enum PTCSourceEnum { Internal, External }
+
+    /// <summary>
+    /// Signature of TempInput.InputChanged; Sender is the input control that raised it.
+    /// </summary>
+    public delegate void WEIInputEvent(object Sender);
+
     /// <summary>
     /// Device module that drives the controller through three logical channels. ActiveConfig holds
     /// the live settings. TempConfig holds parsed or default settings until they are handed to the

@@ -270,9 +270,9 @@ namespace Fenlerio.UsbKit
             ts.SensorType = SensorTypeEnum.Thermistor;
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.AddExtension = true;
-            dlg.DefaultExt = ts.DefaultExtension;
-            dlg.InitialDirectory = ts.DefaultSensorFolder;
-            dlg.Filter = string.Format("{0} (*{1})|*{1}||", ts.FileTypeDescription, ts.DefaultExtension);
+            dlg.DefaultExt = TempSensor.DefaultExtension;
+            dlg.InitialDirectory = TempSensor.DefaultSensorFolder;
+            dlg.Filter = string.Format("{0} (*{1})|*{1}||", TempSensor.FileTypeDescription, TempSensor.DefaultExtension);
             dlg.CheckPathExists = true;
             dlg.CheckFileExists = false;
             dlg.OverwritePrompt = true;

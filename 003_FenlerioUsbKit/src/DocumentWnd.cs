@@ -299,7 +299,9 @@ namespace Fenlerio.UsbKit
 
                 if (vw1 == null || vw2 == null)
                 {
-                    return false;
+                    // LoadConfig reports the classes that the kit lacks.
+                    m_ConfigImport = cfg;
+                    return true;
                 }
 
                 if (vw1.DeviceType == vw2.DeviceType)
@@ -516,6 +518,7 @@ namespace Fenlerio.UsbKit
             }
 
             GraphCadenceTxt.Text = m_ConfigImport.Cadence.ToString();
+            GraphCadenceTxt_Leave(null, null);
             // The setter ignores a path whose folder does not exist, leaving the previous path in
             // place.
             LogFilePath = m_ConfigImport.LogFileName;
@@ -735,6 +738,10 @@ namespace Fenlerio.UsbKit
             {
                 TempImage.Image = null;
                 TempImage.Cursor = Cursors.Default;
+                if (m_TempImgFrm != null)
+                {
+                    m_TempImgFrm.Close();
+                }
             }
 
             vw.KitData = m_KitData;
@@ -802,6 +809,10 @@ namespace Fenlerio.UsbKit
             {
                 LaserImage.Image = null;
                 LaserImage.Cursor = Cursors.Default;
+                if (m_LaserImgFrm != null)
+                {
+                    m_LaserImgFrm.Close();
+                }
             }
 
             vw.KitData = m_KitData;
@@ -1284,7 +1295,9 @@ namespace Fenlerio.UsbKit
                     m_LogFile.Write(DateTime.Now.ToOADate());
                 }
 
-                foreach (KeyValuePair<string, LResource> pair in iors)
+                // Sorted as UpdateGraphFldList sorts the fields, so each value stands under its
+                // header column.
+                foreach (KeyValuePair<string, LResource> pair in new SortedDictionary<string, LResource>(iors))
                 {
                     LResource ior;
                     string txt;
@@ -1913,11 +1926,11 @@ namespace Fenlerio.UsbKit
             {
                 Image img;
 
-                m_TempImgFrm = new LargeImageForm();
                 if (!m_TempController.GetProductImage(out img, ImageTypeEnum.Large))
                 {
                     return;
                 }
+                m_TempImgFrm = new LargeImageForm();
 
                 m_TempImgFrm.Picture = img;
                 m_TempImgFrm.ImageType = LargeImageForm.ImgTypeEnum.ImageTypeTemp;
@@ -1939,11 +1952,11 @@ namespace Fenlerio.UsbKit
             {
                 Image img;
 
-                m_LaserImgFrm = new LargeImageForm();
                 if (!m_LaserDriver.GetProductImage(out img, ImageTypeEnum.Large))
                 {
                     return;
                 }
+                m_LaserImgFrm = new LargeImageForm();
 
                 m_LaserImgFrm.Picture = img;
                 m_LaserImgFrm.ImageType = LargeImageForm.ImgTypeEnum.ImageTyeLaser;

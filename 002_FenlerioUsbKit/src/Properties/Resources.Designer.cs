@@ -49,21 +49,40 @@ namespace Fenlerio.UsbKit.Properties {
         
         /// <summary>
         ///   Looks up a localized string similar to <?xml version="1.0" encoding="utf-8" ?>
-        ///<xs:schema attributeFormDefault="unqualified" elementFormDefault="qualified" xmlns:xs="http://www.w3.org/2001/XMLSchema">
-        ///  <xs:element name="TECprofile">
+        ///<xs:schema targetNamespace="http://schemas.devicemaker.example/schema/prod/ptcseries-1.0" xmlns="http://schemas.devicemaker.example/schema/prod/ptcseries-1.0" attributeFormDefault="unqualified" elementFormDefault="qualified" xmlns:xs="http://www.w3.org/2001/XMLSchema">
+        ///  <xs:simpleType name="SourceChoices">
+        ///    <xs:restriction base="xs:string">
+        ///      <xs:enumeration value="internal" />
+        ///      <xs:enumeration value="external" />
+        ///    </xs:restriction>
+        ///  </xs:simpleType>
+        ///  <xs:element name="config">
         ///    <xs:complexType>
-        ///      <xs:all>
-        ///        <xs:element name="ActiveSensor" type="SensorChoices" minOccurs="1" maxOccurs="1" />
-        ///        <xs:element name="Calibrated" type="xs:boolean" minOccurs="0" maxOccurs="1" />
-        ///        <xs:element name="PTC10K" minOccurs="0" maxOccurs="1">
-        ///          <xs:complexType>
-        ///            <xs:all>
-        ///              <xs:element name="Setpoint" type="xs:unsignedShort" minOccurs="0" maxOccurs="1" />
-        ///              <xs:eleme [rest of string was truncated]&quot;;.
+        ///      <xs:sequence> [rest of string was truncated]&quot;;.
         /// </summary>
         internal static string PTCSERIES_SCHEMA {
             get {
                 return ResourceManager.GetString("PTCSERIES_SCHEMA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap USB_Kit_Aux {
+            get {
+                object obj = ResourceManager.GetObject("USB_Kit_Aux", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap USB_Kit_Aux2 {
+            get {
+                object obj = ResourceManager.GetObject("USB_Kit_Aux2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
     }
