@@ -75,6 +75,8 @@ namespace Fenlerio.UsbKit
                 EnableRad.Checked = true;
             else
                 DisableRad.Checked = true;
+            // A radio already checked raises no event, so the module is set here too.
+            Module.Enabled = Config.Enabled;
 
             if (Config.UseCalibration == true)
                 TLimHighInp.Temperature = Config.TempLimitHigh;
