@@ -27,5 +27,17 @@ namespace QuickConnect.Tests
                 Assert.Equal("", h.Main.StatusMessage);
             }
         }
+
+        [Fact]
+        public void DeviceThatFailsToOpenIsReported()
+        {
+            using (Harness h = new Harness(false))
+            {
+                DocumentWnd wnd = null;
+                Assert.Equal(new[] { "Device Error" }, Harness.Answering(() => wnd = h.Main.OpenDevice("Dev9")));
+                Assert.Null(wnd);
+                Assert.Empty(h.Main.MdiChildren);
+            }
+        }
     }
 }

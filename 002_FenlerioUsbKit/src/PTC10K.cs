@@ -31,6 +31,10 @@ namespace Fenlerio.UsbKit
         /// </summary>
         private const double FILTER_SCALE = 4.0;
         private const string PTCSERIES_SCHEMA = "PTCSERIES_SCHEMA";
+        /// <summary>
+        /// Numbers are saved without an exponent, which ParseXmlToConfig refuses.
+        /// </summary>
+        private const string NUMBER_FORMAT = "0.##########";
         private const string RESOURCE_IMAGE_SMALL = "Fenlerio.UsbKit.Images.PTC-USB2.png";
         private const string RESOURCE_IMAGE_LARGE = "Fenlerio.UsbKit.Images.PTC-USBlarge2.png";
 
@@ -289,10 +293,10 @@ namespace Fenlerio.UsbKit
             Config = xml.DocumentElement;
 
             Config.AppendChild(AddXmlNode(xml, "sensor", ActiveConfig.Sensor));
-            Config.AppendChild(AddXmlNode(xml, "setpoint", ActiveConfig.Setpoint.ToString(Language)));
-            Config.AppendChild(AddXmlNode(xml, "trimpot", ActiveConfig.Trimpot.ToString(Language)));
-            Config.AppendChild(AddXmlNode(xml, "tlimhigh", ActiveConfig.TempLimitHigh.ToString(Language)));
-            Config.AppendChild(AddXmlNode(xml, "tlimlow", ActiveConfig.TempLimitLow.ToString(Language)));
+            Config.AppendChild(AddXmlNode(xml, "setpoint", ActiveConfig.Setpoint.ToString(NUMBER_FORMAT, Language)));
+            Config.AppendChild(AddXmlNode(xml, "trimpot", ActiveConfig.Trimpot.ToString(NUMBER_FORMAT, Language)));
+            Config.AppendChild(AddXmlNode(xml, "tlimhigh", ActiveConfig.TempLimitHigh.ToString(NUMBER_FORMAT, Language)));
+            Config.AppendChild(AddXmlNode(xml, "tlimlow", ActiveConfig.TempLimitLow.ToString(NUMBER_FORMAT, Language)));
             Config.AppendChild(AddXmlNode(xml, "enabled", bl[ActiveConfig.Enabled]));
             Config.AppendChild(AddXmlNode(xml, "usecal", bl[ActiveConfig.UseCalibration]));
             Config.AppendChild(AddXmlNode(xml, "setsource", src[ActiveConfig.SetSource]));

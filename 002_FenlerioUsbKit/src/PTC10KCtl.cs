@@ -61,6 +61,12 @@ namespace Fenlerio.UsbKit
 
             // Config values are degrees when calibrated and raw volts otherwise.
             if (Config.UseCalibration == true)
+                TrimpotInp.Temperature = Config.Trimpot;
+            else
+                TrimpotInp.Voltage = Config.Trimpot;
+            Module.Trimpot = Config.Trimpot;
+
+            if (Config.UseCalibration == true)
                 SetpointInp.Temperature = Config.Setpoint;
             else
                 SetpointInp.Voltage = Config.Setpoint;
@@ -155,13 +161,14 @@ namespace Fenlerio.UsbKit
         }
 
         /// <summary>
-        /// Limits are read as volts under the old mode and written back under the new one, so the
-        /// hardware limits keep their voltage across the switch.
+        /// Limits and the setpoint are read as volts under the old mode and written back under the
+        /// new one, so they keep their voltage across the switch.
         /// </summary>
         private void UIUseCal(bool Cal)
         {
             double VMax = Module.FromTemp(Module.TempLimitHigh);
             double VMin = Module.FromTemp(Module.TempLimitLow);
+            double VSet = Module.FromTemp(Module.Setpoint);
             if (Cal == true)
                 Module.TempSensor = SensorCmb.Text;
             Module.UseCalibration = Cal;
@@ -169,6 +176,7 @@ namespace Fenlerio.UsbKit
             TLimLowInp.Voltage = VMin;
             Module.TempLimitHigh = Module.ToTemp(VMax);
             Module.TempLimitLow = Module.ToTemp(VMin);
+            Module.Setpoint = Module.ToTemp(VSet);
 
             this.EditCalBtn.Visible = (Cal == true);
             Module.UseCalibration = Cal;

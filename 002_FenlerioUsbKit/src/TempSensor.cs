@@ -141,7 +141,6 @@ namespace Fenlerio.UsbKit
         public static TempSensor Load(string path)
         {
             XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
             doc.Load(path);
 
             XmlElement root = doc.DocumentElement;
