@@ -260,7 +260,7 @@ namespace Fenlerio.UsbKit
 
             if (bRevert)
             {
-                sender.Text = buffer.ToString();
+                sender.Text = buffer.ToString(Format);
             }
 
             return bAccepted;
@@ -268,7 +268,8 @@ namespace Fenlerio.UsbKit
 
         private void VoltageTxt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double dTemp = 0;
+            // A refused entry reverts the box to the value in force.
+            double dTemp = Voltage;
 
             // The voltage range is 0.01 to 5.00 V.
             bool bAccepted = DoWeAccept((TextBox)sender, e, VoltageKeys, 0.01, 5.00, ref dTemp);
@@ -300,7 +301,7 @@ namespace Fenlerio.UsbKit
 
         private void TempTxt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            double dTemp = 0;
+            double dTemp = Temperature;
 
             // The converted ends are sorted because a sensor profile may map higher volts to lower
             // temperatures. ToTemp throws if calibration is on and no sensor is selected.

@@ -842,9 +842,9 @@ namespace Fenlerio.UsbKit
             bool LaserChanged;
 
             // Each tick runs in this order: read inputs, let the modules compute, write outputs,
-            // then refresh the display and log. On a read failure the timer is stopped before the
-            // message box, so no ticks run while it is open. The window then closes with
-            // DialogResult.Abort.
+            // then refresh the display and log. On a read or write failure the timer is stopped
+            // before the message box, so no ticks run while it is open. The window then closes
+            // with DialogResult.Abort.
             if (!m_Device.ReadData())
             {
                 IoTimer.Stop();
@@ -858,9 +858,11 @@ namespace Fenlerio.UsbKit
             
             if (!m_Device.WriteData())
             {
+                IoTimer.Stop();
                 MessageBox.Show("An IO error occurred while attempting to write data to the data acquisition device.", "IO Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DialogResult = DialogResult.Abort;
                 Close();
+                return;
             }
 
             TempChanged = m_TempController.HasDisplayChanged;
