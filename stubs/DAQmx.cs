@@ -101,6 +101,7 @@ namespace NationalInstruments.DAQmx
     /// <summary>A channel of a task: where its file is and how it reads or writes.</summary>
     internal class Channel
     {
+        internal string DeviceName;
         internal string File;
         internal bool Digital;
         internal double Min;
@@ -113,7 +114,8 @@ namespace NationalInstruments.DAQmx
             {
                 throw new DaqException(string.Format("'{0}' is not a physical channel.", physicalChannel));
             }
-            Device.CheckPresent(physicalChannel.Substring(0, slash));
+            DeviceName = physicalChannel.Substring(0, slash);
+            Device.CheckPresent(DeviceName);
             File = Path.Combine(DaqSystem.Root, physicalChannel);
             Digital = digital;
             Min = min;
@@ -124,7 +126,7 @@ namespace NationalInstruments.DAQmx
         {
             try
             {
-                Device.CheckPresent(Path.GetFileName(Path.GetDirectoryName(File)));
+                Device.CheckPresent(DeviceName);
                 if (!System.IO.File.Exists(File))
                 {
                     return 0.0;
