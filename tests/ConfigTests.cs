@@ -72,6 +72,13 @@ namespace QuickConnect.Tests
                 h.Ctl<TextBox>("WindowLabelTxt").Text = "Bench 7";
                 Save(h, file);
                 string saved = File.ReadAllText(file);
+                // A cancelled Save keeps the file and the mode that aux input 2 is read under.
+                Harness.Answering(() => Harness.Call(h.Wnd, "SaveConfigBtn_Click", null, EventArgs.Empty), f => ((Button)f.CancelButton).PerformClick());
+                h.SetInput("ai6", 3.3);
+                h.Tick();
+                Assert.Equal("3.3000", h.Ctl<TextBox>("AuxSEIn2Txt").Text);
+                Harness.Call(h.Wnd, "DocumentWnd_Activated", null, EventArgs.Empty);
+                Assert.Equal(file, h.Main.StatusMessage);
 
                 h.Wnd.Close();
                 h.SetInput("ao0", 0);
@@ -129,7 +136,6 @@ namespace QuickConnect.Tests
                 h.Ptc<RadioButton>("EnableIntRad").Checked = true;
                 h.Tick();
                 Assert.Equal("0", h.Output("port0/line0"));
-                Assert.True(h.Ptc<RadioButton>("EnableRad").Checked);
 
                 Assert.Equal(new[] { "Open Configuration File" }, Load(h, file));
                 h.Tick();

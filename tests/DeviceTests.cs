@@ -71,8 +71,8 @@ namespace QuickConnect.Tests
         {
             using (Harness h = Ptc())
             {
-                string[] radios = { "EnableRad", "DisableRad", "EnableRad", "EnableIntRad" };
-                Assert.Equal(new[] { "1", "0", "1", "0" }, radios.Select(r => { Check(h, r); h.Tick(); return h.Output("port0/line0"); }));
+                string[] radios = { "EnableRad", "DisableRad", "EnableRad", "EnableIntRad", "EnableExtRad", "EnableRad" };
+                Assert.Equal(new[] { "1", "0", "1", "0", "0", "1" }, radios.Select(r => { Check(h, r); h.Tick(); return h.Output("port0/line0"); }));
             }
         }
 

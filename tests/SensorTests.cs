@@ -119,8 +119,11 @@ namespace QuickConnect.Tests
                 Control panel = h.Ctl<Control>("m_TempCtl");
                 string file = Path.Combine(h.Dir, TempSensor.DefaultSensorFolder, "Probe B.tsp");
 
-                Assert.Equal(new[] { "Sensor Profile", "Save Sensor Profile" },
-                    Harness.Answering(() => Harness.Call(panel, "NewCalBtn_Click", null, EventArgs.Empty), Fill(file, "Probe B")));
+                string[] captions = null;
+                Action<Form> fill = Fill(file, "Probe B");
+                Assert.Equal(new[] { "Sensor Profile", "Save Sensor Profile" }, Harness.Answering(() => Harness.Call(panel, "NewCalBtn_Click", null, EventArgs.Empty),
+                    f => { captions = captions ?? f.Controls.OfType<Label>().OrderBy(l => l.Top).ThenBy(l => l.Left).Select(l => l.Text).Take(3).ToArray(); fill(f); }));
+                Assert.Equal(new[] { "Name:", "Type:", "Thermistor" }, captions);
                 Assert.Equal("Probe B", TempSensor.Load(file).Name);
                 ComboBox sensors = h.Ptc<ComboBox>("SensorCmb");
                 Assert.Contains("Probe B", sensors.Items.Cast<string>());

@@ -238,6 +238,10 @@ namespace Fenlerio.UsbKit
         private void UIEnableExt(bool State)
         {
             Module.EnableSource = State ? PTCSourceEnum.External : PTCSourceEnum.Internal;
+            if (Module.Enabled)
+                EnableRad.Checked = true;
+            else
+                DisableRad.Checked = true;
             this.EnableRad.Visible = State;
             this.DisableRad.Visible = State;
         }

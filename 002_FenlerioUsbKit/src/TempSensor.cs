@@ -236,7 +236,8 @@ namespace Fenlerio.UsbKit
                 this.ClientSize = new Size(320, 12 + 6 * ROW_HEIGHT + 40);
 
                 this.NameTxt = AddRow(0, "Name:", sensor.Name);
-                AddLabel(1, "Type:", 120).Text = sensor.SensorType.ToString();
+                AddLabel(1, "Type:", 12);
+                AddLabel(1, sensor.SensorType.ToString(), 120);
                 this.BiasTxt = AddRow(2, "Bias current (A):", Num(sensor.BiasCurrent));
                 this.ATxt = AddRow(3, "A:", Num(sensor.CoefA));
                 this.BTxt = AddRow(4, "B:", Num(sensor.CoefB));

@@ -201,11 +201,11 @@ namespace Fenlerio.UsbKit
         public bool SaveConfigAs()
         {
             // Save As always fills a new DAQConfig, so the file holds only the values SaveConfig
-            // gathers. Cancelling returns false with nothing written.
-            m_Config = new DAQConfig();
+            // gathers. Cancelling returns false with nothing written and the current one kept.
             SaveDlg.FileName = this.Text;
             if (SaveDlg.ShowDialog() == DialogResult.OK)
             {
+                m_Config = new DAQConfig();
                 m_Config.ConfigFileName = SaveDlg.FileName;
                 return SaveConfig();
             }
