@@ -145,6 +145,26 @@ namespace QuickConnect.Tests
         }
 
         [Fact]
+        public void ValuesOfAProfileThatIsGoneLoadAsTheVoltsThePanelShows()
+        {
+            using (Harness h = new Harness())
+            {
+                string file = Path.Combine(h.Dir, "cal.qcx");
+                h.ChooseTemp("PTC Series");
+                h.Ptc<ComboBox>("SensorCmb").SelectedItem = Profile;
+                Harness.Enter(h.Ptc<Control>("SetpointInp"), "TempTxt", "3");
+                Harness.Enter(h.Ptc<Control>("TLimHighInp"), "TempTxt", "40");
+                Save(h, file);
+                File.Delete(Path.Combine(TempSensor.DefaultSensorFolder, Profile + TempSensor.DefaultExtension));
+
+                Assert.Equal(new[] { "Open Configuration File" }, Load(h, file));
+                Assert.Equal("(None)", h.Ptc<ComboBox>("SensorCmb").SelectedItem);
+                Assert.Equal(new[] { "3.000", "40.000" }, new[] { "SetpointInp", "TLimHighInp" }.Select(i => Harness.Get<TextBox>(h.Ptc<Control>(i), "VoltageTxt").Text));
+                Assert.Equal(3, Volts(h), 4);
+            }
+        }
+
+        [Fact]
         public void RefusedFilesLeaveTheWindowRunningUnchanged()
         {
             using (Harness h = new Harness())

@@ -136,7 +136,11 @@ namespace QuickConnect.Tests
                 h.Tick(3);
                 ListView list = h.Ctl<ListView>("GraphFldLst");
                 string[] shown = new[] { "Aux Input", "Temp Act", "Temp Set Raw" }.Select(f => list.Items[f].SubItems[1].Text).ToArray();
+                // A renamed aux input would drop its column, so its description is locked too.
+                TextBox desc = h.Ctl<TextBox>("AuxDiffChanDescTxt");
+                bool descLocked = !desc.Enabled;
                 h.Ctl<CheckBox>("GraphEnableChk").Checked = false;
+                Assert.True(descLocked && desc.Enabled);
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal(new[] { "1.2500 VDC", "1.15625 °C", "1 V" }, shown);
                 Assert.Equal("DateTime\tAux Input\tTemp Act\tTemp Set Raw", lines[0]);

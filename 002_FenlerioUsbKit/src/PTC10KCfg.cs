@@ -46,7 +46,18 @@ namespace Fenlerio.UsbKit
         {
             //UI
             Target.Setpoint = this.Setpoint;
+            Target.Trimpot = this.Trimpot;
             Target.Sensor = this.Sensor;
+
+            //Enable Sources
+            Target.SetSource = this.SetSource;
+            Target.EnableSource = this.EnableSource;
+
+            //Others
+            Target.Enabled = this.Enabled;
+            Target.UseCalibration = this.UseCalibration;
+            Target.TempLimitHigh = this.TempLimitHigh;
+            Target.TempLimitLow = this.TempLimitLow;
         }
 
         public PTC10KCfg()

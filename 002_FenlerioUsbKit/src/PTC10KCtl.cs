@@ -59,14 +59,14 @@ namespace Fenlerio.UsbKit
             else
                 SetExtRad.Checked = true;
 
-            // Config values are degrees when calibrated and raw volts otherwise.
-            if (Config.UseCalibration == true)
+            // Config values are taken as degrees only while calibration is in use, else as raw volts.
+            if (useCal)
                 TrimpotInp.Temperature = Config.Trimpot;
             else
                 TrimpotInp.Voltage = Config.Trimpot;
             Module.Trimpot = Config.Trimpot;
 
-            if (Config.UseCalibration == true)
+            if (useCal)
                 SetpointInp.Temperature = Config.Setpoint;
             else
                 SetpointInp.Voltage = Config.Setpoint;
@@ -84,13 +84,13 @@ namespace Fenlerio.UsbKit
             // A radio already checked raises no event, so the module is set here too.
             Module.Enabled = Config.Enabled;
 
-            if (Config.UseCalibration == true)
+            if (useCal)
                 TLimHighInp.Temperature = Config.TempLimitHigh;
             else
                 TLimHighInp.Voltage = Config.TempLimitHigh;
             Module.TempLimitHigh = Config.TempLimitHigh;
 
-            if (Config.UseCalibration == true)
+            if (useCal)
                 TLimLowInp.Temperature = Config.TempLimitLow;
             else
                 TLimLowInp.Voltage = Config.TempLimitLow;
@@ -282,27 +282,29 @@ namespace Fenlerio.UsbKit
         {
             TempSensor ts = new TempSensor();
             ts.SensorType = SensorTypeEnum.Thermistor;
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.AddExtension = true;
-            dlg.DefaultExt = TempSensor.DefaultExtension;
-            dlg.InitialDirectory = TempSensor.DefaultSensorFolder;
-            dlg.Filter = string.Format("{0} (*{1})|*{1}||", TempSensor.FileTypeDescription, TempSensor.DefaultExtension);
-            dlg.CheckPathExists = true;
-            dlg.CheckFileExists = false;
-            dlg.OverwritePrompt = true;
-            dlg.ValidateNames = true;
-            dlg.Title = "Save Sensor Profile";
-            if (ts.ShowEditor(this) == DialogResult.OK)
+            using (SaveFileDialog dlg = new SaveFileDialog())
             {
-                // Keep asking for a path until the save succeeds or the user cancels.
-                while (true)
+                dlg.AddExtension = true;
+                dlg.DefaultExt = TempSensor.DefaultExtension;
+                dlg.InitialDirectory = TempSensor.DefaultSensorFolder;
+                dlg.Filter = string.Format("{0} (*{1})|*{1}||", TempSensor.FileTypeDescription, TempSensor.DefaultExtension);
+                dlg.CheckPathExists = true;
+                dlg.CheckFileExists = false;
+                dlg.OverwritePrompt = true;
+                dlg.ValidateNames = true;
+                dlg.Title = "Save Sensor Profile";
+                if (ts.ShowEditor(this) == DialogResult.OK)
                 {
-                    if (dlg.ShowDialog(this) != DialogResult.OK)
-                        return;
-                    if (ts.SaveFile(dlg.FileName))
-                        break;
+                    // Keep asking for a path until the save succeeds or the user cancels.
+                    while (true)
+                    {
+                        if (dlg.ShowDialog(this) != DialogResult.OK)
+                            return;
+                        if (ts.SaveFile(dlg.FileName))
+                            break;
+                    }
+                    UIUpdateSensorList();
                 }
-                UIUpdateSensorList();
             }
 
         }

@@ -620,6 +620,7 @@ namespace Fenlerio.UsbKit
             {
                 MessageBox.Show("Unable to locate default null temperature controller.", "Module Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
+                return;
             }
             // Selecting the null devices raises SelectedValueChanged, which loads them as the
             // current modules. The tick and logging code dereference m_TempController and
@@ -630,6 +631,7 @@ namespace Fenlerio.UsbKit
             {
                 MessageBox.Show("Unable to locate default null laser driver.", "Module Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
+                return;
             }
             LaserModelCmb.SelectedItem = STR_NULL_DEVICE;
 
@@ -1755,13 +1757,17 @@ namespace Fenlerio.UsbKit
                 }
             }
 
-            // While logging, the model, aux mode, field and file choices are locked, and both
-            // modules lock their data dimensions. This keeps each row matching the header.
+            // While logging, the model, aux mode, aux description, field and file choices are
+            // locked, and both modules lock their data dimensions. This keeps each row matching
+            // the header.
             enable = !GraphEnableChk.Checked;
             TempModelCmb.Enabled = enable;
             LaserModelCmb.Enabled = enable;
             AuxDiffRad.Enabled = enable;
             AuxSERad.Enabled = enable;
+            AuxDiffChanDescTxt.Enabled = enable;
+            AuxSEChan1DescTxt.Enabled = enable;
+            AuxSEChan2DescTxt.Enabled = enable;
             BrowseBtn.Enabled = enable;
             GraphFldLst.Enabled = enable;
             LoadConfigBtn.Enabled = enable;

@@ -49,6 +49,7 @@ namespace Fenlerio.UsbKit
         {
             // check to see if the default directory exists.  if it doesn't then we're going to create 
             // a set of default sensors that are in the BasicSensors folder.
+            bool created = false;
             try
             {
                 // Provisioning runs only when the profile folder is missing; an existing folder is
@@ -71,6 +72,7 @@ namespace Fenlerio.UsbKit
                     // create the default directory and copy all of the configuration
                     // file from the basic sensor directory to the user's profile.
                     Directory.CreateDirectory(TempSensor.DefaultSensorFolder);
+                    created = true;
                     var files = Directory.GetFiles(TempSensor.SensorTemplatePath, string.Format("*{0}",TempSensor.DefaultExtension), SearchOption.TopDirectoryOnly);
                     foreach (var f in files)
                     {
@@ -84,6 +86,18 @@ namespace Fenlerio.UsbKit
             }
             catch
             {
+                // A folder made here but left incomplete is taken away again, so the next launch
+                // provisions it anew.
+                if (created)
+                {
+                    try
+                    {
+                        Directory.Delete(TempSensor.DefaultSensorFolder, true);
+                    }
+                    catch
+                    {
+                    }
+                }
                 var errMsg = "Unable to create sensor profile directory.  Please make sure that you have write access" +
                     "\nto the Public Documents folder and try again.  If this problem persists please contact" +
                     "\ntechnical support.";
