@@ -110,11 +110,11 @@ namespace Fenlerio.UsbKit
             }
             set
             {
-                InterlockStatus a;
+                InterlockStatus status;
 
-                a = m_ColorMap[value];
-                this.InterlockStatus.Text = a.Text;
-                this.InterlockStatus.BackColor = a.BackColor;
+                status = m_ColorMap[value];
+                this.InterlockStatus.Text = status.Text;
+                this.InterlockStatus.BackColor = status.BackColor;
                 m_Interlock = value;
             }
         }
@@ -143,8 +143,8 @@ namespace Fenlerio.UsbKit
 
         public bool SaveConfig()
         {
-            XmlElement a;
-            XmlElement b;
+            XmlElement TempConfig;
+            XmlElement LaserConfig;
 
             // A missing file name means no target has been chosen yet. SaveConfigAs picks one and
             // calls back here, and that second call finds the name set.
@@ -153,20 +153,20 @@ namespace Fenlerio.UsbKit
                 return SaveConfigAs();
             }
 
-            if (!m_TempController.GetConfigDocument(out a))
+            if (!m_TempController.GetConfigDocument(out TempConfig))
             {
                 return ShowSaveError("Error saving temperature controller configuration.");
             }
 
-            if (!m_LaserDriver.GetConfigDocument(out b))
+            if (!m_LaserDriver.GetConfigDocument(out LaserConfig))
             {
                 return ShowSaveError("Error saving laser driver configuration.");
             }
 
             // Cleared first so that saving again does not add the same DeviceClass key twice.
             m_Config.Modules.Clear();
-            m_Config.Modules.Add(m_TempController.DeviceClass, a);
-            m_Config.Modules.Add(m_LaserDriver.DeviceClass, b);
+            m_Config.Modules.Add(m_TempController.DeviceClass, TempConfig);
+            m_Config.Modules.Add(m_LaserDriver.DeviceClass, LaserConfig);
 
             if (!GetAuxConfig())
             {
@@ -190,10 +190,10 @@ namespace Fenlerio.UsbKit
         /// </summary>
         private bool ShowSaveError(string Msg)
         {
-            string a;
+            string FullMsg;
 
-            a = string.Format("{0}\n\nPlease check the configuration data and ensure that it is valid.\nIf the data appears to be correct, try the operation again.  If the problem\npersists contact Northbeam Instruments for further assistance.", Msg);
-            MessageBox.Show(a, "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            FullMsg = string.Format("{0}\n\nPlease check the configuration data and ensure that it is valid.\nIf the data appears to be correct, try the operation again.  If the problem\npersists contact Northbeam Instruments for further assistance.", Msg);
+            MessageBox.Show(FullMsg, "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             return false;
         }
@@ -587,7 +587,7 @@ namespace Fenlerio.UsbKit
 
         private void TempModelCmb_SelectedValueChanged(object sender, EventArgs e)
         {
-            bool IoComplete;
+            bool TimerEnabled;
 
             if (IsLoadingFromFile)
             {
@@ -596,14 +596,14 @@ namespace Fenlerio.UsbKit
 
             // DisplayNewTempMod turns the timer on when it finishes. Saving the state here lets
             // the previous state be put back.
-            IoComplete = IoTimer.Enabled;
+            TimerEnabled = IoTimer.Enabled;
             IoTimer.Enabled = false;
 
             // The combo text is the display name, which keys m_TempModules as filled by
             // DisplayModules.
             DisplayNewTempMod(m_TempModules[TempModelCmb.Text]);
 
-            IoTimer.Enabled = IoComplete;
+            IoTimer.Enabled = TimerEnabled;
         }
 
         private void DocumentWnd_Load(object sender, EventArgs e)
@@ -1350,10 +1350,10 @@ namespace Fenlerio.UsbKit
 
         private string UpdateGraphDataField(LResource ior, bool raw, out bool IsSelected)
         {
-            string txt1;
+            string txt;
             double v;
 
-            txt1 = "";
+            txt = "";
             if (!raw)
             {
                 ListViewItem liQty;
@@ -1363,7 +1363,7 @@ namespace Fenlerio.UsbKit
                 liQty = GraphFldLst.Items[ior.Label];
                 liQty.SubItems[SUBITEM_QTY].Text = CreateIORString(ior.IoNode, false);
 
-                txt1 = ior.IoNode.LogicalValue.ToString();
+                txt = ior.IoNode.LogicalValue.ToString();
                 v = System.Convert.ToDouble(ior.IoNode.LogicalValue);
                 if (liQty.Checked)
                 {
@@ -1400,16 +1400,16 @@ namespace Fenlerio.UsbKit
             }
             else
             {
-                string ModField;
-                ListViewItem liMod;
+                string RawLbl;
+                ListViewItem liRaw;
 
-                ModField = string.Format(RAW_FIELD_FORMAT, ior.Label);
-                liMod = GraphFldLst.Items[ModField];
-                liMod.SubItems[SUBITEM_QTY].Text = CreateIORString(ior.IoNode, true);
+                RawLbl = string.Format(RAW_FIELD_FORMAT, ior.Label);
+                liRaw = GraphFldLst.Items[RawLbl];
+                liRaw.SubItems[SUBITEM_QTY].Text = CreateIORString(ior.IoNode, true);
 
-                txt1 = ior.IoNode.PhysicalValue.ToString();
+                txt = ior.IoNode.PhysicalValue.ToString();
                 v = System.Convert.ToDouble(ior.IoNode.PhysicalValue);
-                if (liMod.Checked)
+                if (liRaw.Checked)
                 {
                     IsSelected = true;
                     Iocomp.Instrumentation.Plotting.Plot UpdatePlot;
@@ -1432,7 +1432,7 @@ namespace Fenlerio.UsbKit
                     {
                         Iocomp.Classes.PlotChannelTrace trace;
 
-                        trace = (Iocomp.Classes.PlotChannelTrace)UpdatePlot.Channels[ModField];
+                        trace = (Iocomp.Classes.PlotChannelTrace)UpdatePlot.Channels[RawLbl];
                         trace.AddYNow(v);
                     }
                 }
@@ -1442,7 +1442,7 @@ namespace Fenlerio.UsbKit
                 }
             }
 
-            return txt1;
+            return txt;
         }
 
         public void UpdateGraphFldList()
@@ -1454,7 +1454,7 @@ namespace Fenlerio.UsbKit
             // The timer is paused during the rebuild because each tick looks up list items and
             // plot channels by name, and they are briefly missing. The previous timer state is
             // restored at the end.
-            bool IoComplete = IoTimer.Enabled;
+            bool TimerEnabled = IoTimer.Enabled;
             IoTimer.Enabled = false;
 
             mapIor = new Dictionary<string, LResource>();
@@ -1561,7 +1561,7 @@ namespace Fenlerio.UsbKit
                 }
             }
 
-            IoTimer.Enabled = IoComplete;
+            IoTimer.Enabled = TimerEnabled;
         }
 
         private void GraphCreatePlot(LResource Qty, bool Raw)

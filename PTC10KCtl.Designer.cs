@@ -48,8 +48,8 @@ namespace Fenlerio.UsbKit
             this.EnableGrp = new System.Windows.Forms.GroupBox();
             this.DisableRad = new System.Windows.Forms.RadioButton();
             this.EnableRad = new System.Windows.Forms.RadioButton();
-            this.label12 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.TLimLowLbl = new System.Windows.Forms.Label();
+            this.TLimHighLbl = new System.Windows.Forms.Label();
             this.SetVLbl = new System.Windows.Forms.Label();
             this.MonitorGrp = new System.Windows.Forms.GroupBox();
             this.ActTMonUnits = new System.Windows.Forms.Label();
@@ -230,8 +230,8 @@ namespace Fenlerio.UsbKit
             this.ControlGrp.Controls.Add(this.TLimHighInp);
             this.ControlGrp.Controls.Add(this.SetpointInp);
             this.ControlGrp.Controls.Add(this.EnableGrp);
-            this.ControlGrp.Controls.Add(this.label12);
-            this.ControlGrp.Controls.Add(this.label4);
+            this.ControlGrp.Controls.Add(this.TLimLowLbl);
+            this.ControlGrp.Controls.Add(this.TLimHighLbl);
             this.ControlGrp.Controls.Add(this.SetVLbl);
             this.ControlGrp.Location = new System.Drawing.Point(0, 147);
             this.ControlGrp.Name = "ControlGrp";
@@ -309,25 +309,25 @@ namespace Fenlerio.UsbKit
             this.EnableRad.UseVisualStyleBackColor = true;
             this.EnableRad.CheckedChanged += new System.EventHandler(this.EnableRad_CheckedChanged);
             // 
-            // label12
+            // TLimLowLbl
             // 
-            this.label12.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(173, 100);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(114, 13);
-            this.label12.TabIndex = 20;
-            this.label12.Text = "Min Temperature Limit:";
+            this.TLimLowLbl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.TLimLowLbl.AutoSize = true;
+            this.TLimLowLbl.Location = new System.Drawing.Point(173, 100);
+            this.TLimLowLbl.Name = "TLimLowLbl";
+            this.TLimLowLbl.Size = new System.Drawing.Size(114, 13);
+            this.TLimLowLbl.TabIndex = 20;
+            this.TLimLowLbl.Text = "Min Temperature Limit:";
             // 
-            // label4
+            // TLimHighLbl
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(170, 74);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(117, 13);
-            this.label4.TabIndex = 14;
-            this.label4.Text = "Max Temperature Limit:";
+            this.TLimHighLbl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.TLimHighLbl.AutoSize = true;
+            this.TLimHighLbl.Location = new System.Drawing.Point(170, 74);
+            this.TLimHighLbl.Name = "TLimHighLbl";
+            this.TLimHighLbl.Size = new System.Drawing.Size(117, 13);
+            this.TLimHighLbl.TabIndex = 14;
+            this.TLimHighLbl.Text = "Max Temperature Limit:";
             // 
             // SetVLbl
             // 
@@ -449,8 +449,8 @@ namespace Fenlerio.UsbKit
         private System.Windows.Forms.Label ActVMonLbl;
         private System.Windows.Forms.Label TrimVLbl;
         private System.Windows.Forms.Label SetVLbl;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label TLimLowLbl;
+        private System.Windows.Forms.Label TLimHighLbl;
         private System.Windows.Forms.GroupBox EnableGrp;
         private System.Windows.Forms.RadioButton DisableRad;
         private System.Windows.Forms.RadioButton EnableRad;

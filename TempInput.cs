@@ -288,8 +288,8 @@ namespace Fenlerio.UsbKit
         {
             double dTemp = 0;
 
-            bool b = IsInputNumeric((TextBox)sender, 0.01, 5.00, ref dTemp);
-            if (b==false)
+            bool bValid = IsInputNumeric((TextBox)sender, 0.01, 5.00, ref dTemp);
+            if (bValid==false)
             {
                 VoltageTxt.Text = Voltage.ToString(Format);
             } 
@@ -332,8 +332,8 @@ namespace Fenlerio.UsbKit
             double rmin = Math.Min(min, max);
             double rmax = Math.Max(min, max);
 
-            bool b = IsInputNumeric((TextBox)sender, rmin, rmax, ref dTemp);
-            if (b == false)
+            bool bValid = IsInputNumeric((TextBox)sender, rmin, rmax, ref dTemp);
+            if (bValid == false)
             {
                 TempTxt.Text = this.Temperature.ToString(Format);
             }
