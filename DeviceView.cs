@@ -7,15 +7,13 @@ using NationalInstruments.DAQmx;
 namespace Fenlerio.UsbKit
 {
     /// <summary>
-    /// The part of the kit a module or resource belongs to. A temperature controller reports
-    /// Controller, which is the same type as Temp.
+    /// The part of the kit a module or resource belongs to.
     /// </summary>
     public enum DeviceViewType
     {
         System,
         Temp,
-        Laser,
-        Controller = Temp
+        Laser
     }
 
     public enum ImageTypeEnum
@@ -34,15 +32,13 @@ namespace Fenlerio.UsbKit
     }
 
     /// <summary>
-    /// Ai and Ain are other names for AnalogInput; AIMode tells single-ended from differential.
+    /// LResource.AIMode tells a single-ended analog input from a differential one.
     /// </summary>
     public enum IoTypeEnum
     {
         AnalogInput,
         AnalogOutput,
-        LogOutput,
-        Ai = AnalogInput,
-        Ain = AnalogInput
+        LogOutput
     }
 
     /// <summary>

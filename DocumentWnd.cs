@@ -1016,7 +1016,7 @@ namespace Fenlerio.UsbKit
             {
                 AuxAInput.IoFunction = IoFunctionEnum.AuxA;
                 AuxAInput.AIMode = NationalInstruments.DAQmx.AITerminalConfiguration.Differential;
-                AuxAInput.IoType = IoTypeEnum.Ain;
+                AuxAInput.IoType = IoTypeEnum.AnalogInput;
                 AuxAInput.MaxPhysical = 5.0;
                 AuxAInput.MinPhysical = 0.0;
                 AuxAInput.Label = LABEL_AUXA_DIFF;
@@ -1027,7 +1027,7 @@ namespace Fenlerio.UsbKit
             {
                 AuxAInput.IoFunction = IoFunctionEnum.AuxA;
                 AuxAInput.AIMode = NationalInstruments.DAQmx.AITerminalConfiguration.Rse;
-                AuxAInput.IoType = IoTypeEnum.Ai;
+                AuxAInput.IoType = IoTypeEnum.AnalogInput;
                 AuxAInput.MaxPhysical = 5.0;
                 AuxAInput.MinPhysical = 0.0;
                 AuxAInput.Label = LABEL_AUXA_SE;
@@ -1035,7 +1035,7 @@ namespace Fenlerio.UsbKit
 
                 AuxBInput.IoFunction = IoFunctionEnum.AuxB;
                 AuxBInput.AIMode = NationalInstruments.DAQmx.AITerminalConfiguration.Rse;
-                AuxBInput.IoType = IoTypeEnum.Ai;
+                AuxBInput.IoType = IoTypeEnum.AnalogInput;
                 AuxBInput.MaxPhysical = 5.0;
                 AuxBInput.MinPhysical = 0.0;
                 AuxBInput.Label = LABEL_AUXB_SE;

@@ -76,7 +76,7 @@ namespace Fenlerio.UsbKit
 
         public override DeviceViewType DeviceType
         {
-            get { return DeviceViewType.Controller; }
+            get { return DeviceViewType.Temp; }
         }
 
         public override string DisplayName
