@@ -236,7 +236,7 @@ namespace Fenlerio.UsbKit
             // Marking Return and Escape handled keeps their characters out of the box; all other
             // keys pass through.
             kpe.Handled = true;
-            if ((ke.KeyCode == Keys.Return) || (ke.KeyCode == Keys.Return))
+            if ((ke.KeyCode == Keys.Return) || (ke.KeyCode == Keys.Enter))
             {
                 if (this.IsInputNumeric(sender, min, max, ref dTemp))
                 {

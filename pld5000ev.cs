@@ -1,10 +1,3 @@
-using System.Collections.Generic;
-
-class IndexTable
-{
-    internal static Dictionary<string, int> Entries;
-}
-
 namespace Fenlerio.UsbKit
 {
     /// <summary>
