@@ -10,13 +10,13 @@ using Fenlerio.Devices.USB;
 
 namespace Fenlerio.UsbKit
 {
+    /// <summary>
+    /// One window drives one DAQ device with a temperature controller module, a laser driver
+    /// module and one or two aux inputs. IoTimer polls them, feeds the graphs and writes the
+    /// log.
+    /// </summary>
     public partial class DocumentWnd : Form
     {
-        /// <summary>
-        /// One window drives one DAQ device with a temperature controller module, a laser driver
-        /// module and one or two aux inputs. IoTimer polls them, feeds the graphs and writes the
-        /// log.
-        /// </summary>
         private const string DESC_AUXA_DIFF = "Auxiliary input for monitoring additional data";
         private const string LABEL_AUXA_DIFF = "Aux Input";
         private const string DESC_AUXA_SE = "Auxiliary input A for monitoring additional data";
