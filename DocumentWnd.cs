@@ -1572,22 +1572,22 @@ namespace Fenlerio.UsbKit
             const string YAXIS_TEMP = "Temp";
             const string LEGEND = "LegendMain";
 
-            Iocomp.Classes.PlotChannelTrace TraceLst;
+            Iocomp.Classes.PlotChannelTrace Channel;
             Iocomp.Instrumentation.Plotting.Plot GraphPanel;
-            TraceLst = new Iocomp.Classes.PlotChannelTrace();
+            Channel = new Iocomp.Classes.PlotChannelTrace();
             GraphPanel = null;
 
             // Assign the axis labels and rescale them if necessary
             if (Qty.IoNode.ModuleType == DeviceViewType.Temp)
             {
-                TraceLst.XAxisName = XAXIS_TEMP;
-                TraceLst.YAxisName = YAXIS_TEMP;
+                Channel.XAxisName = XAXIS_TEMP;
+                Channel.YAxisName = YAXIS_TEMP;
                 GraphPanel = GraphTempPlot;
             }
             else if (Qty.IoNode.ModuleType == DeviceViewType.Laser)
             {
-                TraceLst.XAxisName = XAXIS_LASER;
-                TraceLst.YAxisName = YAXIS_LASER;
+                Channel.XAxisName = XAXIS_LASER;
+                Channel.YAxisName = YAXIS_LASER;
                 GraphPanel = GraphLaserPlot;
             }
             else
@@ -1598,27 +1598,27 @@ namespace Fenlerio.UsbKit
 
             if (Raw)
             {
-                TraceLst.Name = string.Format(RAW_FIELD_FORMAT, Qty.Label);
+                Channel.Name = string.Format(RAW_FIELD_FORMAT, Qty.Label);
             }
             else
             {
-                TraceLst.Name = Qty.Label;
+                Channel.Name = Qty.Label;
             }
             // New traces start hidden and disabled. GraphFldLst_ItemChecked shows a trace when its
             // field is checked.
-            TraceLst.Enabled = false;
-            TraceLst.Visible = false;
-            TraceLst.VisibleInLegend = false;
-            TraceLst.UserCanEdit = false;    //  This lets the user right-click the plot and edit its aspect, and since they can get in a weird state this keeps folks out of trouble
-            TraceLst.LegendName = LEGEND;
+            Channel.Enabled = false;
+            Channel.Visible = false;
+            Channel.VisibleInLegend = false;
+            Channel.UserCanEdit = false;    //  This lets the user right-click the plot and edit its aspect, and since they can get in a weird state this keeps folks out of trouble
+            Channel.LegendName = LEGEND;
             // Each trace keeps 256 points. At the 100 ms minimum period that is 25.6 s of history;
             // at 1000 ms it is 4 min 16 s.
-            TraceLst.Capacity = 256;
-            TraceLst.Trace.Thickness = 1.0;
-            TraceLst.Trace.Visible = true;
-            TraceLst.Trace.Style = Iocomp.Types.PlotPenStyle.Solid;
+            Channel.Capacity = 256;
+            Channel.Trace.Thickness = 1.0;
+            Channel.Trace.Visible = true;
+            Channel.Trace.Style = Iocomp.Types.PlotPenStyle.Solid;
 
-            GraphPanel.Channels.Add(TraceLst);
+            GraphPanel.Channels.Add(Channel);
         }
 
         private string CreateIORString(PResource ior, bool raw)
