@@ -154,10 +154,10 @@ namespace Fenlerio.UsbKit
             TempSensor ts = new TempSensor();
             ts.Name = ReadElement(root, XML_NAME);
             ts.SensorType = (SensorTypeEnum)Enum.Parse(typeof(SensorTypeEnum), type);
-            ts.BiasCurrent = double.Parse(ReadElement(root, XML_BIAS), NumberStyles.Float, CultureInfo.InvariantCulture);
-            ts.CoefA = double.Parse(ReadElement(root, XML_A), NumberStyles.Float, CultureInfo.InvariantCulture);
-            ts.CoefB = double.Parse(ReadElement(root, XML_B), NumberStyles.Float, CultureInfo.InvariantCulture);
-            ts.CoefC = double.Parse(ReadElement(root, XML_C), NumberStyles.Float, CultureInfo.InvariantCulture);
+            ts.BiasCurrent = ReadNumber(root, XML_BIAS);
+            ts.CoefA = ReadNumber(root, XML_A);
+            ts.CoefB = ReadNumber(root, XML_B);
+            ts.CoefC = ReadNumber(root, XML_C);
             ts.PathLoadedFrom = path;
             return ts;
         }
@@ -168,6 +168,19 @@ namespace Fenlerio.UsbKit
             if (el == null)
                 throw new InvalidDataException(string.Format("The sensor profile has no <{0}> element.", name));
             return el.InnerText;
+        }
+
+        private static double ReadNumber(XmlElement root, string name)
+        {
+            return double.Parse(ReadElement(root, name), NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A number as written to a profile and shown in the editor: round-trip, invariant culture.
+        /// </summary>
+        private static string Num(double value)
+        {
+            return value.ToString("R", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -186,10 +199,10 @@ namespace Fenlerio.UsbKit
                     w.WriteStartElement(XML_ROOT);
                     w.WriteElementString(XML_NAME, this.Name);
                     w.WriteElementString(XML_TYPE, this.SensorType.ToString());
-                    w.WriteElementString(XML_BIAS, this.BiasCurrent.ToString("R", CultureInfo.InvariantCulture));
-                    w.WriteElementString(XML_A, this.CoefA.ToString("R", CultureInfo.InvariantCulture));
-                    w.WriteElementString(XML_B, this.CoefB.ToString("R", CultureInfo.InvariantCulture));
-                    w.WriteElementString(XML_C, this.CoefC.ToString("R", CultureInfo.InvariantCulture));
+                    w.WriteElementString(XML_BIAS, Num(this.BiasCurrent));
+                    w.WriteElementString(XML_A, Num(this.CoefA));
+                    w.WriteElementString(XML_B, Num(this.CoefB));
+                    w.WriteElementString(XML_C, Num(this.CoefC));
                     w.WriteEndElement();
                     w.WriteEndDocument();
                 }
@@ -255,11 +268,6 @@ namespace Fenlerio.UsbKit
                 this.Controls.Add(cancelBtn);
                 this.AcceptButton = okBtn;
                 this.CancelButton = cancelBtn;
-            }
-
-            private static string Num(double value)
-            {
-                return value.ToString("R", CultureInfo.InvariantCulture);
             }
 
             private Label AddLabel(int row, string text, int x)
