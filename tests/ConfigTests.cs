@@ -21,7 +21,7 @@ namespace QuickConnect.Tests
         {
             return f =>
             {
-                foreach (ComboBox c in f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown))
+                foreach (ComboBox c in Harness.FileNameBoxes(f))
                 {
                     c.Text = path;
                     ((Button)f.AcceptButton).PerformClick();
@@ -37,12 +37,6 @@ namespace QuickConnect.Tests
         private static string[] Load(Harness h, string file)
         {
             return Harness.Answering(() => Harness.Call(h.Wnd, "LoadConfigBtn_Click", null, EventArgs.Empty), Pick(file)).ToArray();
-        }
-
-        private static double Volts(Harness h)
-        {
-            h.Tick();
-            return double.Parse(h.Output("ao0"), CultureInfo.InvariantCulture);
         }
 
         [Fact]
@@ -97,7 +91,7 @@ namespace QuickConnect.Tests
                         Math.Round(ptc.TempLimitHigh, 3), Math.Round(ptc.TempLimitLow, 3), ptc.SetSource, ptc.EnableSource, ptc.Enabled });
                 Assert.Equal("30.000", Harness.Get<TextBox>(h.Ptc<Control>("SetpointInp"), "TempTxt").Text);
                 Assert.True(h.Ptc<RadioButton>("SetIntRad").Checked && h.Ptc<RadioButton>("EnableExtRad").Checked && h.Ptc<RadioButton>("EnableRad").Checked);
-                Assert.Equal(0.8056, Volts(h), 4);
+                Assert.Equal(0.8056, h.Volts(), 4);
                 Assert.Equal("1", h.Output("port0/line0"));
                 h.Tick(10);
                 Assert.False(h.Wnd.Interlock); // 30 °C within the loaded 20..40 °C
@@ -160,7 +154,7 @@ namespace QuickConnect.Tests
                 Assert.Equal(new[] { "Open Configuration File" }, Load(h, file));
                 Assert.Equal("(None)", h.Ptc<ComboBox>("SensorCmb").SelectedItem);
                 Assert.Equal(new[] { "3.000", "40.000" }, new[] { "SetpointInp", "TLimHighInp" }.Select(i => Harness.Get<TextBox>(h.Ptc<Control>(i), "VoltageTxt").Text));
-                Assert.Equal(3, Volts(h), 4);
+                Assert.Equal(3, h.Volts(), 4);
             }
         }
 
@@ -192,7 +186,7 @@ namespace QuickConnect.Tests
                     File.WriteAllText(f, b.Item2);
                     string[] seen = Load(h, f);
                     Assert.Equal("2.5 V, Keep, running; " + b.Item1 + ": Open Configuration File, " + b.Item3,
-                        string.Format(CultureInfo.InvariantCulture, "{0} V, {1}, {2}; {3}: {4}", Volts(h), h.Ctl<TextBox>("WindowLabelTxt").Text,
+                        string.Format(CultureInfo.InvariantCulture, "{0} V, {1}, {2}; {3}: {4}", h.Volts(), h.Ctl<TextBox>("WindowLabelTxt").Text,
                             h.Ctl<Timer>("IoTimer").Enabled ? "running" : "stopped", b.Item1, string.Join(", ", seen)));
                 }
             }

@@ -27,7 +27,7 @@ namespace QuickConnect.Tests
                         tbs[i].Text = boxes[i];
                     }
                 }
-                foreach (ComboBox c in f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown))
+                foreach (ComboBox c in Harness.FileNameBoxes(f))
                 {
                     c.Text = path;
                 }
@@ -36,12 +36,6 @@ namespace QuickConnect.Tests
                     ((Button)f.AcceptButton).PerformClick();
                 }
             };
-        }
-
-        private static double Volts(Harness h)
-        {
-            h.Tick();
-            return double.Parse(h.Output("ao0"), CultureInfo.InvariantCulture);
         }
 
         [Fact]
@@ -91,16 +85,16 @@ namespace QuickConnect.Tests
                 Assert.False(h.Wnd.Interlock);
 
                 Harness.Enter(setpoint, "TempTxt", "30");
-                Assert.Equal(0.8056, Volts(h), 4);
+                Assert.Equal(0.8056, h.Volts(), 4);
                 Assert.Equal("0.806", setV.Text);
                 // Out of the sensor's range (-8 to 178 °C): refused.
                 Harness.Enter(setpoint, "TempTxt", "-20");
-                Assert.Equal(0.8056, Volts(h), 4);
+                Assert.Equal(0.8056, h.Volts(), 4);
 
                 sensors.SelectedItem = "(None)";
                 Assert.False(setT.Enabled);
                 Assert.Equal("0.806", setV.Text);
-                Assert.Equal(0.8056, Volts(h), 4);
+                Assert.Equal(0.8056, h.Volts(), 4);
                 h.Tick(20);
                 Assert.False(h.Wnd.Interlock);
                 // What the window saves now must give the same volts back.
@@ -135,7 +129,7 @@ namespace QuickConnect.Tests
                 Assert.Equal("Probe B", sensors.SelectedItem);
                 // Twice the bias current gives twice the volts for 30 °C.
                 Harness.Enter(h.Ptc<Control>("SetpointInp"), "TempTxt", "30");
-                Assert.Equal(1.6112, Volts(h), 4);
+                Assert.Equal(1.6112, h.Volts(), 4);
             }
         }
     }
